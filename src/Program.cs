@@ -18,15 +18,14 @@ namespace CompareThem {
 			return t1.a > t2.a;
 		}
 		/// <summary>
-		/// Compares field a directly, so a null operand throws NullReferenceException instead of
-		/// giving false.
+		/// Compares field a; a null operand equals only another null.
 		/// </summary>
 		public static bool operator ==(test t1, test t2) {
 			
-			return t1.a == t2.a;
+			return t1 is null || t2 is null ? ReferenceEquals(t1, t2) : t1.a == t2.a;
 		}
 		public static bool operator !=(test t1, test t2) {
-			return t1.a != t2.a;
+			return !(t1 == t2);
 		}
 	}
 	class test2 : System.IComparable   {
@@ -35,7 +34,7 @@ namespace CompareThem {
 			this.a = a;
 		}
 		public override bool Equals(object obj) { 
-			return ((IComparable)this).CompareTo(obj) ==0;
+			return obj is test2 && ((IComparable)this).CompareTo(obj) ==0;
 		}
 		public override int GetHashCode() {
 			// Integer division keeps the hash equal for equal a values, e.g. 3, 4 and 5 all hash
@@ -49,7 +48,7 @@ namespace CompareThem {
 				if(otherValue <= a) return 1;
 				return -1;
 			}
-			// Any non-test2 argument, including null, compares as 0, so Equals reports it equal.
+			// Any non-test2 argument, including null, compares as 0; Equals checks the type first.
 			return 0;
 		}
 	}

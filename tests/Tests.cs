@@ -17,6 +17,8 @@ namespace CompareThem {
 			Assert.True(one < two && one <= two && !(one > two) && !(one >= two) && one != two && !(one == two));
 			Assert.True(two == same && two <= same && two >= same && !(two < same) && !(two > same) && !(two != same));
 			Assert.True(two > one && two >= one && !(two < one) && !(two <= one));
+			test none = null;
+			Assert.True(one != null && !(one == null) && !(none == one) && none == null && !(none != null));
 		}
 		[Fact]
 		public void Test2ComparesAndEquals() {
@@ -27,6 +29,7 @@ namespace CompareThem {
 			Assert.Equal(0, one.CompareTo("other"));
 			Assert.True(one.Equals(new test2(1)));
 			Assert.False(one.Equals(new test2(2)));
+			Assert.False(one.Equals(null) || one.Equals("other"));
 			Assert.Equal(new test2(7).GetHashCode(), new test2(7).GetHashCode());
 		}
 	}
